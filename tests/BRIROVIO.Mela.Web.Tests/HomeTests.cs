@@ -16,7 +16,7 @@ public class HomeTests(SiteFactory site) : IClassFixture<SiteFactory>
         using (var connection = new SqliteConnection(site.ConnectionString))
         {
             connection.Execute(@"INSERT INTO Mela (MelaName, MelaLocation, MelaStartDate, MelaEndDate, RegistrationStartDate, RegistrationEndDate, TotalStall, IsPublished)
-                VALUES ('Ended Mela', 'Surat', date('now', '-9 days'), date('now', '-1 days'), date('now', '-30 days'), date('now', '-20 days'), 5, 1),
+                VALUES ('Ended Mela', 'Surat', date('now', '-9 days'), date('now', '-3 days'), date('now', '-30 days'), date('now', '-20 days'), 5, 1),
                        ('Unpublished Mela', 'Surat', date('now', '+9 days'), date('now', '+12 days'), date('now', '-3 days'), date('now', '+3 days'), 5, 0)");
         }
 

@@ -16,13 +16,13 @@ namespace BRIROVIO.Mela.Web.Controllers
 
         public IActionResult MelaDetails(string strMelaId)
         {
-            var mela = repository.GetMelaDetails(Convert.ToInt32(CommonUtils.Decrypt(strMelaId)));
+            var mela = GetMelaDetails(strMelaId);
             return mela == null ? NotFound() : View(mela);
         }
 
         public IActionResult ViewDrawResult(string strMelaId)
         {
-            var mela = repository.GetMelaDetails(Convert.ToInt32(CommonUtils.Decrypt(strMelaId)));
+            var mela = GetMelaDetails(strMelaId);
             if (mela == null)
             {
                 return NotFound();
@@ -33,7 +33,7 @@ namespace BRIROVIO.Mela.Web.Controllers
 
         public IActionResult MelaRegistration(string strMelaId)
         {
-            var mela = repository.GetMelaDetails(Convert.ToInt32(CommonUtils.Decrypt(strMelaId)));
+            var mela = GetMelaDetails(strMelaId);
             if (mela == null)
             {
                 return NotFound();
@@ -116,6 +116,12 @@ namespace BRIROVIO.Mela.Web.Controllers
                 TempData["Message"] = "The security code is not valid.";
             }
             return RedirectToAction(nameof(MelaRegistration), new { strMelaId = CommonUtils.Encrypt(model.MelaId.ToString()) });
+        }
+
+        /// <summary>The fair whose id a link carries encrypted, or null.</summary>
+        private MelaDetails GetMelaDetails(string strMelaId)
+        {
+            return repository.GetMelaDetails(Convert.ToInt32(CommonUtils.Decrypt(strMelaId)));
         }
 
         private bool IsLastSecurityCode(string securityCode, int shgMemberId, int melaId, string mobileNo)

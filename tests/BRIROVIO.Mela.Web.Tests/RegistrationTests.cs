@@ -49,12 +49,16 @@ public class RegistrationTests(SiteFactory site) : IClassFixture<SiteFactory>
         site.Sms.Fail = true;
         var failed = await SendOTP("9876522222", 2);
         site.Sms.Fail = false;
+        site.Sms.TimesOut = true;
+        var timedOut = await SendOTP("9876522222", 2);
+        site.Sms.TimesOut = false;
 
         Assert.Equal(0, sent.GetProperty("errorCode").GetInt32());
         Assert.Contains("9876522222", sent.GetProperty("msg").GetString());
         Assert.Matches("mobileNo=9876522222&message=.* [0-9]{6}$", site.Sms.Messages[^2]);
         Assert.NotEqual(0, failed.GetProperty("errorCode").GetInt32());
         Assert.Contains("could not be sent", failed.GetProperty("msg").GetString());
+        Assert.Contains("could not be sent", timedOut.GetProperty("msg").GetString());
     }
 
     [Fact]
@@ -93,8 +97,20 @@ public class RegistrationTests(SiteFactory site) : IClassFixture<SiteFactory>
         Assert.Equal(["photo-a", "photo-b"], Directory.GetFiles(site.UploadFolder).Select(File.ReadAllText).Order());
     }
 
-    private async Task<JsonElement> SendOTP(string mobileNo, int memberId) =>
-        (await client.GetFromJsonAsync<JsonElement>($"/Home/SendOTP?mobileNo={mobileNo}&shgmemid={memberId}&melaid=1")).GetProperty("data");
+    [Fact]
+    public async Task Save_RefusesAnApplicationOnceTheFairsRegistrationHasClosed()
+    {
+        var before = SiteFactory.ApplicationCount(await client.GetStringAsync("/"), "Saras Mela Anand");
+        await SendOTP("9876511111", 1, 2);
+
+        var refused = await client.PostAsync("/Home/AddUpdateMelaRegistration", Registration(LastCode(), 2));
+
+        Assert.Contains("var msg = 'Registration for this mela is closed.'", await refused.Content.ReadAsStringAsync());
+        Assert.Equal(before, SiteFactory.ApplicationCount(await client.GetStringAsync("/"), "Saras Mela Anand"));
+    }
+
+    private async Task<JsonElement> SendOTP(string mobileNo, int memberId, int melaId = 1) =>
+        (await client.GetFromJsonAsync<JsonElement>($"/Home/SendOTP?mobileNo={mobileNo}&shgmemid={memberId}&melaid={melaId}")).GetProperty("data");
 
     private string LastCode() => site.Sms.Messages[^1][^6..];
 
@@ -108,12 +124,12 @@ public class RegistrationTests(SiteFactory site) : IClassFixture<SiteFactory>
     }
 
     /// <summary>The form as the page posts it: the first photo row, one added row, and one added row then removed.</summary>
-    private static MultipartFormDataContent Registration(string code)
+    private static MultipartFormDataContent Registration(string code, int melaId = 1)
     {
         var form = new MultipartFormDataContent();
         void Field(string name, string value) => form.Add(new StringContent(value), name);
         void Photo(int row, string content) => form.Add(new ByteArrayContent("photo-"u8.ToArray().Concat(System.Text.Encoding.UTF8.GetBytes(content)).ToArray()), $"lstSubCategoryImgs[{row}].File", $"p{row}.jpg");
-        Field("MelaId", "1");
+        Field("MelaId", melaId.ToString());
         Field("shgId", "1");
         Field("shgMemberId", "1");
         Field("ParticipantMoNo", "9876511111");

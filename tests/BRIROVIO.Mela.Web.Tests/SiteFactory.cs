@@ -50,16 +50,25 @@ public class SiteFactory : WebApplicationFactory<Program>
     }
 }
 
-/// <summary>Takes each message that the site sends to the SMS gateway; answers 500 while Fail is set.</summary>
+/// <summary>
+/// Takes each message that the site sends to the SMS gateway; answers 500 while Fail is set, and times out
+/// as HttpClient does while TimesOut is set.
+/// </summary>
 public class SmsRecorder : HttpMessageHandler
 {
     public List<string> Messages { get; } = [];
 
     public bool Fail { get; set; }
 
+    public bool TimesOut { get; set; }
+
     protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
     {
         Messages.Add(WebUtility.UrlDecode(await request.Content.ReadAsStringAsync(cancellationToken)));
+        if (TimesOut)
+        {
+            throw new TaskCanceledException("The gateway did not answer in time.", new TimeoutException());
+        }
         return new HttpResponseMessage(Fail ? HttpStatusCode.InternalServerError : HttpStatusCode.OK);
     }
 }

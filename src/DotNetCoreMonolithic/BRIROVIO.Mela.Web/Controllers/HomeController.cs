@@ -75,7 +75,7 @@ namespace BRIROVIO.Mela.Web.Controllers
                 var response = await httpClientFactory.CreateClient("SmsGateway").PostAsync(configuration["SmsGateway:Url"], message);
                 response.EnsureSuccessStatusCode();
             }
-            catch (HttpRequestException ex)
+            catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException)
             {
                 logger.LogError(ex, "The SMS gateway did not take the security code for {MobileNo}", mobileNo);
                 return Json(new { data = new { errorCode = 1, id, msg = "The security code could not be sent. Please try again." } });
@@ -94,7 +94,11 @@ namespace BRIROVIO.Mela.Web.Controllers
         [HttpPost]
         public async Task<IActionResult> AddUpdateMelaRegistration(MelaRegistrationDetails model)
         {
-            if (IsLastSecurityCode(model.OTP, model.shgMemberId ?? 0, model.MelaId, model.ParticipantMoNo))
+            if (repository.GetMelaDetails(model.MelaId)?.showppplybutton != true)
+            {
+                TempData["Message"] = "Registration for this mela is closed.";
+            }
+            else if (IsLastSecurityCode(model.OTP, model.shgMemberId ?? 0, model.MelaId, model.ParticipantMoNo))
             {
                 var folder = Path.Combine(environment.ContentRootPath, configuration["Uploads:Path"]);
                 Directory.CreateDirectory(folder);

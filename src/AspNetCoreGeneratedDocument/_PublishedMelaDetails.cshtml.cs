@@ -236,8 +236,8 @@ WriteAttributeValue("", 4344, cnt, 4344, 4, false);
             __tagHelperExecutionContext = __tagHelperScopeManager.End();
             WriteLiteral("\r\n");
                                          // A null flag counts as false, so the apply link appears
-                                         // only when showppplybutton is explicitly true.
-                                         if (item.showppplybutton.GetValueOrDefault())
+                                         // only when showapplybutton is explicitly true.
+                                         if (item.showapplybutton.GetValueOrDefault())
                                         {
             WriteLiteral("                                            ");
             // Apply link to Home/MelaRegistration with the same strMelaId value as the details

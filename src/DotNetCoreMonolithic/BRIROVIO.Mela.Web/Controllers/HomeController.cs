@@ -94,7 +94,7 @@ namespace BRIROVIO.Mela.Web.Controllers
         [HttpPost]
         public async Task<IActionResult> AddUpdateMelaRegistration(MelaRegistrationDetails model)
         {
-            if (repository.GetMelaDetails(model.MelaId)?.showppplybutton != true)
+            if (repository.GetMelaDetails(model.MelaId)?.showapplybutton != true)
             {
                 TempData["Message"] = "Registration for this mela is closed.";
             }

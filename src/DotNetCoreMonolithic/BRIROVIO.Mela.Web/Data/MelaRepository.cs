@@ -151,7 +151,7 @@ namespace BRIROVIO.Mela.Web.Data
         private static MelaDetails WithApplyButton(MelaDetails mela)
         {
             var now = DateTime.Now;
-            mela.showppplybutton = now >= mela.RegistrationStartDate && now <= mela.RegistrationEndDate;
+            mela.showapplybutton = now >= mela.RegistrationStartDate && now <= mela.RegistrationEndDate;
             return mela;
         }
 

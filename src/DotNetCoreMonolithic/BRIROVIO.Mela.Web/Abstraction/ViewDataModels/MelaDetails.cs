@@ -15,7 +15,7 @@ namespace QualeLia.Abstraction.ViewDataModels
         public DateTime? DrawDateTime { get; set; }
         public int TotalStall { get; set; }
         public int TotalRegistration { get; set; }
-        public bool? showppplybutton { get; set; }
+        public bool? showapplybutton { get; set; }
         public bool? IsDrawDone { get; set; }
         [Required(ErrorMessage = "Please select Sub Category")]
         public int? SubCategoryId { get; set; }

@@ -4,7 +4,7 @@ using Microsoft.Data.Sqlite;
 
 namespace BRIROVIO.Mela.Web.Tests;
 
-/// <summary>Jobs 1 to 3: the upcoming fairs, a fair's details and its draw result.</summary>
+/// <summary>The upcoming fairs, a fair's details and its draw result.</summary>
 public class HomeTests(SiteFactory site) : IClassFixture<SiteFactory>
 {
     private readonly HttpClient client = site.CreateClient();

@@ -1,6 +1,6 @@
 namespace BRIROVIO.Mela.Web.Tests;
 
-/// <summary>Jobs 9 and 10: the admin's SHG list and an SHG's details.</summary>
+/// <summary>The admin's SHG list and an SHG's details.</summary>
 public class MasterManagementTests(SiteFactory site) : IClassFixture<SiteFactory>
 {
     private readonly HttpClient client = site.CreateClient();

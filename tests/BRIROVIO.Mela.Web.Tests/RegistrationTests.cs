@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 
 namespace BRIROVIO.Mela.Web.Tests;
 
-/// <summary>Jobs 4 to 8: the registration page, SHG fetch, security code by SMS, its check, and the save.</summary>
+/// <summary>The registration page, SHG fetch, security code by SMS, its check, and the save.</summary>
 public class RegistrationTests(SiteFactory site) : IClassFixture<SiteFactory>
 {
     private readonly HttpClient client = site.CreateClient();
